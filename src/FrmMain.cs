@@ -684,6 +684,7 @@ namespace RAR_To_BackPack
                 listView1.SelectedItems[0].SubItems[3].Text = Default_Locked;
                 listView1.SelectedItems[0].SubItems[4].Text = Default_SelfEXEBag;
                 listView1.SelectedItems[0].SubItems[5].Text = Default_RARStyle;
+                FreshcontextMenu();
             }
         }
     }
