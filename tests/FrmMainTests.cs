@@ -2,8 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using RAR_To_BackPack;
 using Xunit;
 
@@ -15,6 +16,21 @@ public class FrmMainTests : IDisposable
     static readonly string ConfigXML = Path.Combine(Application.StartupPath, "config.xml");
     readonly string Source = Path.Combine(Path.GetTempPath(), "RARToBackPackSource");
     readonly List<FrmMain> Opened = new List<FrmMain>();
+    const string WinRARKey = @"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\WinRAR.exe";
+    static readonly string[] BackupSchemes = { "BackupTestA", "BackupTestB", "BackupTestC" };
+
+    /// <summary>
+    /// WinRAR 替身：stubs/ 放在 PATH 最前，注册表用 stubs/registry 的临时副本
+    /// </summary>
+    static FrmMainTests()
+    {
+        string Stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs"));
+        string Registry = Path.Combine(Path.GetTempPath(), "RARToBackPackRegistry");
+        Ui.Run("rm", "-rf \"" + Registry + "\"");
+        Ui.Run("cp", "-r \"" + Stubs + "/registry\" \"" + Registry + "\"");
+        Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Registry);
+        Environment.SetEnvironmentVariable("PATH", Stubs + ":" + Environment.GetEnvironmentVariable("PATH"));
+    }
 
     public FrmMainTests()
     {
@@ -26,6 +42,17 @@ public class FrmMainTests : IDisposable
     {
         foreach (FrmMain Frm in Opened) { Frm.Dispose(); }
         File.Delete(ConfigXML);
+        foreach (string Name in BackupSchemes) { if (Directory.Exists(Target(Name))) { Directory.Delete(Target(Name), true); } }
+        if (Directory.Exists(Target("")) && !Directory.EnumerateFileSystemEntries(Target("")).Any()) { Directory.Delete(Target("")); }
+    }
+
+    static string Target(string Name) { return Path.Combine(DriveInfo.GetDrives()[0].Name, "RARToBackPack", Name); }
+
+    /// <summary>等待方案的唯一一个压缩包写完，返回 7z 用密码列出的内容</summary>
+    static string Archive(string Name, string Password)
+    {
+        for (int i = 0; i < 600 && !(Directory.Exists(Target(Name)) && Directory.GetFiles(Target(Name), "*.rar").Length > 0); i++) { Thread.Sleep(100); }
+        return Ui.Run("7z", "l \"-p" + Password + "\" \"" + Directory.GetFiles(Target(Name)).Single() + "\"");
     }
 
     FrmMain Start()
@@ -220,5 +247,44 @@ public class FrmMainTests : IDisposable
         FrmMain Read = Start();
         Assert.Equal(new[] { "B", "/tmp", "", "是", "否", "存储" }, Row(Read, 0));
         Assert.Single(List(Read).Items);
+    }
+
+    [Fact]
+    public void BackUp_ArchivesEachCheckedSchemeWithItsPassword()
+    {
+        File.WriteAllText(Path.Combine(Source, "a.txt"), "one");
+        FrmMain Frm = WithScheme(BackupSchemes[0]);
+        Ui.Click(Frm, "更换ToolStripMenuItem_Click", Ui.Type("pw \"1"));
+        Ui.Click(Frm, "新建ToolStripMenuItem_Click", Ui.Type(BackupSchemes[1]), Ui.Folder(Source));
+        Ui.Click(Frm, "新建ToolStripMenuItem_Click", Ui.Type(BackupSchemes[2]), Ui.Folder(Source));
+        List(Frm).Items[0].Checked = List(Frm).Items[1].Checked = true;
+        Ui.Get<ComboBox>(Frm, "comboBox1").SelectedIndex = 0;
+
+        Assert.Equal(new[] { "您共选中了 2 个方案，是否开始备份？" }, Ui.Click(Frm, "button2_Click", Ui.Press(DialogResult.Yes)));
+
+        Assert.Contains(" a.txt", Archive(BackupSchemes[0], "pw \\\"1"));
+        Assert.DoesNotContain(" a.txt", Ui.Run("7z", "l -pwrong \"" + Directory.GetFiles(Target(BackupSchemes[0])).Single() + "\""));
+        Assert.Contains(" a.txt", Archive(BackupSchemes[1], ""));
+        Assert.False(Directory.Exists(Target(BackupSchemes[2])));
+    }
+
+    [Fact]
+    public void BackUp_NoRunsNothing_MissingWinRARSaysSo()
+    {
+        FrmMain Frm = WithScheme(BackupSchemes[0]);
+        List(Frm).Items[0].Checked = true;
+        Ui.Get<ComboBox>(Frm, "comboBox1").SelectedIndex = 0;
+
+        Assert.Equal(new[] { "您共选中了 1 个方案，是否开始备份？" }, Ui.Click(Frm, "button2_Click", Ui.Press(DialogResult.No)));
+        Registry.LocalMachine.DeleteSubKeyTree(WinRARKey);
+        try
+        {
+            Assert.Equal(new[] { "你的计算机没有安装WinRAR，备份无法启动" }, Ui.Click(Frm, "button2_Click", Ui.Press(DialogResult.OK)));
+        }
+        finally
+        {
+            Registry.LocalMachine.CreateSubKey(WinRARKey).SetValue("", "winrar");
+        }
+        Assert.False(Directory.Exists(Target(BackupSchemes[0])));
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
 using RAR_To_BackPack;
@@ -17,6 +18,19 @@ static class Ui
         FrmMain Frm = new FrmMain();
         Frm.Show();
         return Frm;
+    }
+
+    /// <summary>运行命令并返回其输出</summary>
+    public static string Run(string File, string Arguments)
+    {
+        ProcessStartInfo Info = new ProcessStartInfo(File, Arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardInput = true };
+        using (Process Command = Process.Start(Info))
+        {
+            Command.StandardInput.Close();
+            string Output = Command.StandardOutput.ReadToEnd();
+            Command.WaitForExit();
+            return Output;
+        }
     }
 
     public static T Get<T>(object Target, string Name)
