@@ -171,7 +171,8 @@ public class FrmMainTests : IDisposable
         Assert.Equal("方案名只能包含中、英文或数字（首字符不能为数字）", Ui.Click(Frm, "方案名称ToolStripMenuItem_Click", Ui.Type("9Docs"), Ui.Press(DialogResult.OK))[1]);
         Ui.Click(Frm, "方案名称ToolStripMenuItem_Click", Ui.Type(" "));
         Ui.Click(Frm, "更换ToolStripMenuItem_Click", Ui.Type("  "));
-        Assert.Equal(new[] { "Docs", "secret" }, Row(Frm, 0).Take(3).Where((s, i) => i != 1));
+        Assert.Equal("Docs", Row(Frm, 0)[0]);
+        Assert.Equal("secret", Row(Frm, 0)[2]);
 
         Ui.Click(Frm, "新建ToolStripMenuItem_Click", Ui.Type("Music"), Ui.Folder(Source));
         List(Frm).Items[1].Selected = true;
