@@ -46,7 +46,7 @@ public class FrmMainTests : IDisposable
         if (Directory.Exists(Target("")) && !Directory.EnumerateFileSystemEntries(Target("")).Any()) { Directory.Delete(Target("")); }
     }
 
-    static string Target(string Name) { return Path.Combine(DriveInfo.GetDrives()[0].Name, "RARToBackPack", Name); }
+    static string Target(string Name) { return Path.Combine(DriveInfo.GetDrives().First(d => d.IsReady).Name, "RARToBackPack", Name); }
 
     /// <summary>等待方案的唯一一个压缩包写完，返回 7z 用密码列出的内容</summary>
     static string Archive(string Name, string Password)
