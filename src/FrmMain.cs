@@ -258,9 +258,11 @@ namespace RAR_To_BackPack
         {
             // WinRAR is detected through the App Paths registry entry under HKLM. The same entry
             // lets Process.Start("winrar") resolve without a full path.
-            RegistryKey w = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\WinRAR.exe");
-            if (w == null || w.GetValue("") == null) { return false; }
-            return string.IsNullOrEmpty(w.GetValue("").ToString()) ? false : true;
+            using (RegistryKey w = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\WinRAR.exe"))
+            {
+                if (w == null || w.GetValue("") == null) { return false; }
+                return string.IsNullOrEmpty(w.GetValue("").ToString()) ? false : true;
+            }
         }
 
         /// <summary>
@@ -415,8 +417,12 @@ namespace RAR_To_BackPack
                 string FormName = Welsario.InputBox.ShowInputBox("修改方案：" + listView1.SelectedItems[0].SubItems[0].Text, "请输入新方案名称：");
                 if (FormName.Trim() != string.Empty)
                 {
-                    // Renaming checks only the format, not duplicates, so two schemes can share a
-                    // name and therefore one target folder.
+                    // Another scheme's name is refused, as in the create handler, so no two schemes
+                    // share one target folder. Keeping the selected scheme's own name is allowed.
+                    for (int i = 0; i < listView1.Items.Count; i++)
+                    {
+                        if (listView1.Items[i] != listView1.SelectedItems[0] && listView1.Items[i].Text == FormName.Trim()) { MessageBox.Show("方案名在列表中已存在，请重新输入", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }   //方案名重复
+                    }
                     Regex reg = new Regex("^[a-zA-Z\u4e00-\u9fa5][0-9a-zA-Z\u4e00-\u9fa5]*$");
                     if (!reg.IsMatch(FormName.Trim())) { MessageBox.Show("方案名只能包含中、英文或数字（首字符不能为数字）", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
 
@@ -456,6 +462,9 @@ namespace RAR_To_BackPack
                 // and trailing spaces are trimmed from the password.
                 if (FormName.Trim() != string.Empty)
                 {
+                    // XMLRead splits each record on the separator word in any case, so a password
+                    // holding it would drop the scheme at the next start.
+                    if (Regex.IsMatch(FormName, "SeparatorInformation", RegexOptions.IgnoreCase)) { MessageBox.Show("解压密码不能包含 SeparatorInformation", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
                     listView1.SelectedItems[0].SubItems[2].Text = FormName.Trim();
                     FreshcontextMenu();
                 }

@@ -163,7 +163,7 @@ public class FrmMainTests : IDisposable
     }
 
     [Fact]
-    public void EditScheme_RenameChecksFormOnly_BlankPasswordKeepsOld_ClearEmpties()
+    public void EditScheme_RenameChecksFormAndDuplicates_BlankPasswordKeepsOld_ClearEmpties()
     {
         FrmMain Frm = WithScheme("Docs");
         Ui.Click(Frm, "更换ToolStripMenuItem_Click", Ui.Type("secret"));
@@ -176,8 +176,8 @@ public class FrmMainTests : IDisposable
 
         Ui.Click(Frm, "新建ToolStripMenuItem_Click", Ui.Type("Music"), Ui.Folder(Source));
         List(Frm).Items[1].Selected = true;
-        Assert.Single(Ui.Click(Frm, "方案名称ToolStripMenuItem_Click", Ui.Type("Docs")));
-        Assert.Equal("Docs", Row(Frm, 1)[0]);
+        Assert.Equal("方案名在列表中已存在，请重新输入", Ui.Click(Frm, "方案名称ToolStripMenuItem_Click", Ui.Type("Docs"), Ui.Press(DialogResult.OK))[1]);
+        Assert.Equal("Music", Row(Frm, 1)[0]);
 
         List(Frm).Items[0].Selected = true;
         Ui.Click(Frm, "置空ToolStripMenuItem_Click");
