@@ -258,10 +258,10 @@ namespace RAR_To_BackPack
         {
             // WinRAR is detected through the App Paths registry entry under HKLM. The same entry
             // lets Process.Start("winrar") resolve without a full path.
-            using (RegistryKey w = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\WinRAR.exe"))
+            using (RegistryKey WinrarKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\WinRAR.exe"))
             {
-                if (w == null || w.GetValue("") == null) { return false; }
-                return string.IsNullOrEmpty(w.GetValue("").ToString()) ? false : true;
+                if (WinrarKey == null || WinrarKey.GetValue("") == null) { return false; }
+                return string.IsNullOrEmpty(WinrarKey.GetValue("").ToString()) ? false : true;
             }
         }
 
@@ -355,18 +355,17 @@ namespace RAR_To_BackPack
             // SelectedIndex lines up with the FreshDriInfo arrays only because FreshDri adds to
             // the combo box and the arrays in the same order, skipping the same not-ready drives.
             // The arrays hold 100 slots, so more than 100 ready drives would overflow them.
-            string _TypeNames = FreshDriInfo.VolumeLabel[comboBox1.SelectedIndex];
             // Sizes are first floored to MB. If free space is at least 1024 MB, both values are
             // shown in GB. For example, 150000 MB free of 476000 MB shows "146/464G". The unit
             // follows the free space only, so a nearly full large disk shows both values in M.
-            Int64 TotalBytes = FreshDriInfo.TotalFreeSpace[comboBox1.SelectedIndex] / 1024 / 1024;
-            Int64 TotalBytesAll = FreshDriInfo.TotalSize[comboBox1.SelectedIndex] / 1024 / 1024;
+            Int64 FreeSpace = FreshDriInfo.TotalFreeSpace[comboBox1.SelectedIndex] / 1024 / 1024;
+            Int64 TotalSpace = FreshDriInfo.TotalSize[comboBox1.SelectedIndex] / 1024 / 1024;
 
-            bool IsGByte = TotalBytes / 1024 > 0;
-            if (IsGByte) { TotalBytes = TotalBytes / 1024; TotalBytesAll = TotalBytesAll / 1024; }
+            bool IsGByte = FreeSpace / 1024 > 0;
+            if (IsGByte) { FreeSpace = FreeSpace / 1024; TotalSpace = TotalSpace / 1024; }
 
-            textBox1.Text = _TypeNames;
-            textBox2.Text = TotalBytes + "/" + TotalBytesAll;
+            textBox1.Text = FreshDriInfo.VolumeLabel[comboBox1.SelectedIndex];
+            textBox2.Text = FreeSpace + "/" + TotalSpace;
             textBox2.Text = textBox2.Text + (IsGByte ? "G" : "M");
 
             button2.Enabled = true;
@@ -377,30 +376,30 @@ namespace RAR_To_BackPack
         /// </summary>
         private void 新建ToolStripMenuItem_Click(object sender, EventArgs e)
         {      
-            string FormName = Welsario.InputBox.ShowInputBox("新备份方案", "请输入新方案名称：");
+            string SchemeName = Welsario.InputBox.ShowInputBox("新备份方案", "请输入新方案名称：");
 
             // The name is trimmed before the duplicate check and the regex, so surrounding spaces
             // are ignored. An empty or blank entry does nothing.
-            if (FormName.Trim() != string.Empty)
+            if (SchemeName.Trim() != string.Empty)
             {
                 Boolean IsSame = false;
                 for (int i = 0; i < listView1.Items.Count; i++)
                 {
                     // Duplicate names are compared with exact, case-sensitive text.
-                    if (listView1.Items[i].Text == FormName.Trim()) { IsSame = true; break; }
+                    if (listView1.Items[i].Text == SchemeName.Trim()) { IsSame = true; break; }
                 }
 
                 if (IsSame) { MessageBox.Show("方案名在列表中已存在，请重新输入", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }   //方案名重复
                 Regex reg = new Regex("^[a-zA-Z\u4e00-\u9fa5][0-9a-zA-Z\u4e00-\u9fa5]*$"); //方案名必须为英文、中文开头，可含有中英文和数字，不能有空格
-                if (!reg.IsMatch(FormName.Trim())) { MessageBox.Show("方案名只能包含中、英文或数字（首字符不能为数字）", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
+                if (!reg.IsMatch(SchemeName.Trim())) { MessageBox.Show("方案名只能包含中、英文或数字（首字符不能为数字）", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
 
-                FolderBrowserDialog update = new FolderBrowserDialog();
-                update.ShowDialog();
+                FolderBrowserDialog FolderDialog = new FolderBrowserDialog();
+                FolderDialog.ShowDialog();
                 // A cancelled folder dialog leaves SelectedPath empty, so no scheme is added. New
                 // schemes copy the current defaults.
-                if (update.SelectedPath.Length > 0)
+                if (FolderDialog.SelectedPath.Length > 0)
                 {
-                    ListViewItem lvi = new ListViewItem(new String[] { FormName.Trim(), update.SelectedPath, Default_Password, Default_Locked, Default_SelfEXEBag, Default_RARStyle });
+                    ListViewItem lvi = new ListViewItem(new String[] { SchemeName.Trim(), FolderDialog.SelectedPath, Default_Password, Default_Locked, Default_SelfEXEBag, Default_RARStyle });
                     listView1.Items.Add(lvi);
                     FreshcontextMenu();
                 }
@@ -414,19 +413,19 @@ namespace RAR_To_BackPack
         {
             if (listView1.SelectedItems.Count > 0)
             {
-                string FormName = Welsario.InputBox.ShowInputBox("修改方案：" + listView1.SelectedItems[0].SubItems[0].Text, "请输入新方案名称：");
-                if (FormName.Trim() != string.Empty)
+                string SchemeName = Welsario.InputBox.ShowInputBox("修改方案：" + listView1.SelectedItems[0].SubItems[0].Text, "请输入新方案名称：");
+                if (SchemeName.Trim() != string.Empty)
                 {
                     // Another scheme's name is refused, as in the create handler, so no two schemes
                     // share one target folder. Keeping the selected scheme's own name is allowed.
                     for (int i = 0; i < listView1.Items.Count; i++)
                     {
-                        if (listView1.Items[i] != listView1.SelectedItems[0] && listView1.Items[i].Text == FormName.Trim()) { MessageBox.Show("方案名在列表中已存在，请重新输入", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }   //方案名重复
+                        if (listView1.Items[i] != listView1.SelectedItems[0] && listView1.Items[i].Text == SchemeName.Trim()) { MessageBox.Show("方案名在列表中已存在，请重新输入", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }   //方案名重复
                     }
                     Regex reg = new Regex("^[a-zA-Z\u4e00-\u9fa5][0-9a-zA-Z\u4e00-\u9fa5]*$");
-                    if (!reg.IsMatch(FormName.Trim())) { MessageBox.Show("方案名只能包含中、英文或数字（首字符不能为数字）", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
+                    if (!reg.IsMatch(SchemeName.Trim())) { MessageBox.Show("方案名只能包含中、英文或数字（首字符不能为数字）", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
 
-                    listView1.SelectedItems[0].SubItems[0].Text = FormName.Trim();
+                    listView1.SelectedItems[0].SubItems[0].Text = SchemeName.Trim();
                     FreshcontextMenu();
                 }
             }
@@ -439,12 +438,12 @@ namespace RAR_To_BackPack
         {
             if (listView1.SelectedItems.Count > 0)
             {
-                FolderBrowserDialog update = new FolderBrowserDialog();
-                update.ShowDialog();
+                FolderBrowserDialog FolderDialog = new FolderBrowserDialog();
+                FolderDialog.ShowDialog();
 
-                if (update.SelectedPath.Length > 0)
+                if (FolderDialog.SelectedPath.Length > 0)
                 {
-                    listView1.SelectedItems[0].SubItems[1].Text = update.SelectedPath;
+                    listView1.SelectedItems[0].SubItems[1].Text = FolderDialog.SelectedPath;
                     FreshcontextMenu();
                 }
             }
@@ -457,15 +456,15 @@ namespace RAR_To_BackPack
         {
             if (listView1.SelectedItems.Count > 0)
             {
-                string FormName = Welsario.InputBox.ShowInputBox("修改密码：" + listView1.SelectedItems[0].SubItems[2].Text, "请输入新密码：");
+                string NewPassword = Welsario.InputBox.ShowInputBox("修改密码：" + listView1.SelectedItems[0].SubItems[2].Text, "请输入新密码：");
                 // A blank entry keeps the old password. Use the clear item to remove it. Leading
                 // and trailing spaces are trimmed from the password.
-                if (FormName.Trim() != string.Empty)
+                if (NewPassword.Trim() != string.Empty)
                 {
                     // XMLRead splits each record on the separator word in any case, so a password
                     // holding it would drop the scheme at the next start.
-                    if (Regex.IsMatch(FormName, "SeparatorInformation", RegexOptions.IgnoreCase)) { MessageBox.Show("解压密码不能包含 SeparatorInformation", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
-                    listView1.SelectedItems[0].SubItems[2].Text = FormName.Trim();
+                    if (Regex.IsMatch(NewPassword, "SeparatorInformation", RegexOptions.IgnoreCase)) { MessageBox.Show("解压密码不能包含 SeparatorInformation", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
+                    listView1.SelectedItems[0].SubItems[2].Text = NewPassword.Trim();
                     FreshcontextMenu();
                 }
             }
