@@ -197,8 +197,7 @@ namespace RAR_To_BackPack
 
                 try
                 {
-                    XmlDocument myXmlDocument;
-                    myXmlDocument = new XmlDocument();
+                    XmlDocument myXmlDocument = new XmlDocument();
                     myXmlDocument.Load(ConfigXML);
                     XmlNode Node;
 
@@ -232,8 +231,7 @@ namespace RAR_To_BackPack
                             // dropped silently and will be missing from the next save.
                             if (result.Length == 6)
                             {
-                                ListViewItem lvi = new ListViewItem(new String[] { result[0], result[1],result[2],result[3],result[4],result[5] });
-                                listView1.Items.Add(lvi);
+                                listView1.Items.Add(new ListViewItem(result));
                                 FreshcontextMenu();
                             }
                         }
@@ -261,7 +259,7 @@ namespace RAR_To_BackPack
             using (RegistryKey WinrarKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\WinRAR.exe"))
             {
                 if (WinrarKey == null || WinrarKey.GetValue("") == null) { return false; }
-                return string.IsNullOrEmpty(WinrarKey.GetValue("").ToString()) ? false : true;
+                return !string.IsNullOrEmpty(WinrarKey.GetValue("").ToString());
             }
         }
 
@@ -275,7 +273,7 @@ namespace RAR_To_BackPack
             int i, count=0;
             // The count is only for the prompt. Zero checked schemes still asks, and "Yes" then
             // does nothing.
-            for (i = 0; i < listView1.Items.Count; i++) { if (listView1.Items[i].Checked == true) { count++; } }
+            for (i = 0; i < listView1.Items.Count; i++) { if (listView1.Items[i].Checked) { count++; } }
 
             // Button2 is the default, so pressing Enter cancels the backup.
             DialogResult result = MessageBox.Show("您共选中了 " + count + " 个方案，是否开始备份？", "询问", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
@@ -283,7 +281,7 @@ namespace RAR_To_BackPack
             {
                 for (i = 0; i < listView1.Items.Count; i++)
                 {
-                    if (listView1.Items[i].Checked == true)
+                    if (listView1.Items[i].Checked)
                     {
                         // The target path joins the drive root name, which already ends in a
                         // backslash (for example "D:\"), with "RARToBackPack\<scheme name>\".
