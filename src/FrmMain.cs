@@ -80,7 +80,7 @@ namespace RAR_To_BackPack
         {
             if (listView1.SelectedItems.Count > 0)
             {
-                空ToolStripMenuItem.Enabled = true;
+                配置ToolStripMenuItem.Enabled = true;
                 将此配置设为默认配置ToolStripMenuItem.Enabled = true;
                 删除选中ToolStripMenuItem.Enabled = true;
                 打开目录ToolStripMenuItem.Enabled = true;
@@ -126,7 +126,7 @@ namespace RAR_To_BackPack
             }
             else
             {
-                空ToolStripMenuItem.Enabled = false;
+                配置ToolStripMenuItem.Enabled = false;
                 将此配置设为默认配置ToolStripMenuItem.Enabled = false;
                 删除选中ToolStripMenuItem.Enabled = false;
                 打开目录ToolStripMenuItem.Enabled = false;

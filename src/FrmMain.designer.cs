@@ -42,7 +42,7 @@ namespace RAR_To_BackPack
             this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripSeparator();
             this.新建ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
-            this.空ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.配置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.方案名称ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.设置备份源路径ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.解压密码ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -136,7 +136,7 @@ namespace RAR_To_BackPack
             this.toolStripMenuItem2,
             this.新建ToolStripMenuItem,
             this.toolStripMenuItem1,
-            this.空ToolStripMenuItem,
+            this.配置ToolStripMenuItem,
             this.设为默认ToolStripMenuItem,
             this.toolStripMenuItem4,
             this.删除选中ToolStripMenuItem});
@@ -169,19 +169,19 @@ namespace RAR_To_BackPack
             this.toolStripMenuItem1.Name = "toolStripMenuItem1";
             this.toolStripMenuItem1.Size = new System.Drawing.Size(121, 6);
             // 
-            // 空ToolStripMenuItem
+            // 配置ToolStripMenuItem
             // 
-            this.空ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.配置ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.方案名称ToolStripMenuItem,
             this.设置备份源路径ToolStripMenuItem,
             this.解压密码ToolStripMenuItem,
             this.锁定ToolStripMenuItem,
             this.自解压模式ToolStripMenuItem,
             this.压缩方式ToolStripMenuItem});
-            this.空ToolStripMenuItem.Enabled = false;
-            this.空ToolStripMenuItem.Name = "空ToolStripMenuItem";
-            this.空ToolStripMenuItem.Size = new System.Drawing.Size(124, 22);
-            this.空ToolStripMenuItem.Text = "配置";
+            this.配置ToolStripMenuItem.Enabled = false;
+            this.配置ToolStripMenuItem.Name = "配置ToolStripMenuItem";
+            this.配置ToolStripMenuItem.Size = new System.Drawing.Size(124, 22);
+            this.配置ToolStripMenuItem.Text = "配置";
             // 
             // 方案名称ToolStripMenuItem
             // 
@@ -467,7 +467,7 @@ namespace RAR_To_BackPack
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
         private System.Windows.Forms.ToolStripMenuItem 新建ToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem 空ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 配置ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 设置备份源路径ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 解压密码ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 锁定ToolStripMenuItem;
